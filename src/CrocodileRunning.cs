@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Assets.Scripts;
 using UnityEngine.UI;
 
 public class CrocodileRunning : MonoBehaviour

@@ -1,0 +1,4 @@
+public class KilledCount
+{
+    public static int KilledPeople;
+}
