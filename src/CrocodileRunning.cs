@@ -68,8 +68,8 @@ print(CrocWalk.gameObject.transform.position+"CrocWalk.gameObject.transform.posi
         }
     }
     public void FncGetHit(float _hit){
-        // Takes a fixed 10 from the shared health value.
-        Healthnew.health=Healthnew.health-10;
+        // Takes _hit from the shared health value.
+        Healthnew.health=Healthnew.health-_hit;
         Debug.Log("FuckOff");
     }
 }

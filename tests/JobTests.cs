@@ -135,9 +135,9 @@ public class JobTests
     {
         Assert.Equal(100, Healthnew.health);
         Act("touch Hit");
-        Assert.Equal(90, Healthnew.health);
+        Assert.Equal(80, Healthnew.health);
         Act("touch SecondPlayer");
-        Assert.Equal(90, Healthnew.health);
+        Assert.Equal(80, Healthnew.health);
         var manager = O("Crocodile").GetComponent<HealthManager>();
         manager.FncTakeDamage(15);
         Assert.Equal(85, manager._myHealth);
